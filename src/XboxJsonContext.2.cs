@@ -1,0 +1,28 @@
+using System.Text.Json.Serialization;
+using XboxAuthNet.XboxLive.Crypto;
+using XboxAuthNet.OAuth;
+using XboxAuthNet.XboxLive.Requests;
+using XboxAuthNet.XboxLive.Responses;
+
+namespace XboxAuthNet
+{
+    [JsonSourceGenerationOptions(GenerationMode = JsonSourceGenerationMode.Metadata)]
+    [JsonSerializable(typeof(MicrosoftOAuthResponse))]
+    [JsonSerializable(typeof(MicrosoftUserPayload))]
+    [JsonSerializable(typeof(XboxAuthResponse))]
+    [JsonSerializable(typeof(XboxSisuResponse))]
+    [JsonSerializable(typeof(XboxErrorResponse))]
+    [JsonSerializable(typeof(XboxAuthXuiClaims))]
+    [JsonSerializable(typeof(XboxTokenRequestBody<DeviceProperties>))]
+    [JsonSerializable(typeof(XboxTokenRequestBody<TitleProperties>))]
+    [JsonSerializable(typeof(XboxUserRequestBody<RpsProperties>))]
+    [JsonSerializable(typeof(SignedUserRequestBody))]
+    [JsonSerializable(typeof(XboxUserRequestBody<XstsProperties>))]
+    [JsonSerializable(typeof(SisuRequestBody))]
+    [JsonSerializable(typeof(ProofKeyBody))]
+    [JsonSerializable(typeof(System.Text.Json.JsonElement))]
+    [JsonSerializable(typeof(System.Text.Json.Nodes.JsonObject))]
+    partial class XboxJsonContext : JsonSerializerContext
+    {
+    }
+}
