@@ -1,6 +1,11 @@
+using System.Net.Http;
+using System.Net.Http.Json;
+using System.Security.Cryptography;
 using System.Text.Json;
 using System.Text.Json.Nodes;
 using System.Text.Json.Serialization;
+using System.Text.Json.Serialization.Metadata;
+using System.Web;
 using XboxAuthNet.OAuth;
 using XboxAuthNet.XboxLive.Crypto;
 using XboxAuthNet.XboxLive.Requests;
@@ -8,8 +13,11 @@ using XboxAuthNet.XboxLive.Responses;
 
 namespace XboxAuthNet;
 
+//OAuth
 [JsonSerializable(typeof(MicrosoftOAuthResponse))]
 [JsonSerializable(typeof(MicrosoftUserPayload))]
+
+//XboxLive.Responses
 [JsonSerializable(typeof(XboxAuthResponse))]
 [JsonSerializable(typeof(XboxSisuResponse))]
 [JsonSerializable(typeof(XboxErrorResponse))]
@@ -20,7 +28,12 @@ namespace XboxAuthNet;
 [JsonSerializable(typeof(SignedUserRequestBody))]
 [JsonSerializable(typeof(XboxUserRequestBody<XstsProperties>))]
 [JsonSerializable(typeof(SisuRequestBody))]
+
+// ProofKeyBody
 [JsonSerializable(typeof(ProofKeyBody))]
+
+// Auxiliary
+// for intermediate JSON structures
 [JsonSerializable(typeof(JsonElement))]
 [JsonSerializable(typeof(JsonObject))]
 [JsonSourceGenerationOptions(GenerationMode = JsonSourceGenerationMode.Metadata)]

@@ -1,0 +1,5 @@
+namespace XboxAuthNet.XboxLive.Requests;
+
+public class XboxTokenRequestBody<T> : XboxUserRequestBody<T>
+{
+}
