@@ -22,6 +22,8 @@ namespace XboxAuthNet;
 [JsonSerializable(typeof(XboxSisuResponse))]
 [JsonSerializable(typeof(XboxErrorResponse))]
 [JsonSerializable(typeof(XboxAuthXuiClaims))]
+
+//XboxLive.Requests
 [JsonSerializable(typeof(XboxTokenRequestBody<DeviceProperties>))]
 [JsonSerializable(typeof(XboxTokenRequestBody<TitleProperties>))]
 [JsonSerializable(typeof(XboxUserRequestBody<RpsProperties>))]
